@@ -1,0 +1,45 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using Tenor.Mobile.UI;
+
+/// <summary>Main settings form hosting the app list and the about page</summary>
+public sealed partial class MainForm : Form
+{
+    /// <summary>Required by the Framework designer</summary>
+    private IContainer components;
+    private MainMenu mainMenu;
+    private MenuItem mnuMaxPluginSettings;
+    private MenuItem mnuAbout;
+    private HeaderStrip shellAppSettings;
+    private AppListPanel mmCuteAppSettingsControl;
+    private AboutPanel mmAboutPanel;
+    internal static bool suppressClose;
+
+    /// <summary>Initializes a new instance of MainForm</summary>
+    public MainForm()
+    {
+        // Do the form designer load
+        this.InitializeComponent();
+        
+        Skin.Current.ApplyColorsToControl(this);
+        Skin.Current.ApplyColorsToControl(mmAboutPanel);
+        Skin.Current.ApplyColorsToControl(mmCuteAppSettingsControl);
+
+        mmCuteAppSettingsControl.ApplyMenu(this.mnuMaxPluginSettings, this.mnuAbout);
+
+        this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources2.GetTabImage()));
+        this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources2.GetSecondTabImage()));
+    }
+
+    /// <see cref="System.Windows.Forms.Form.Dispose" />
+    protected override void Dispose(bool disposing)
+    {
+        if (disposing && components != null)
+        {
+            components.Dispose();
+        }
+
+        base.Dispose(disposing);
+    }
+}
