@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 using AutoRotationConfig;
@@ -28,13 +29,134 @@ public sealed partial class AppListPanel : UserControl
     private Dictionary<AppDetails, Icon> iconCache = new Dictionary<AppDetails, Icon>();
     private List<String> systemApps = new List<String>();
     private List<RunningAppInfo> apps = new List<RunningAppInfo>();
-    private SizeF currentScale;
+    private SizeF currentScale = new SizeF(1f, 1f);
 
     /// <summary>Initializes a new instance of AppListPanel</summary>
     public AppListPanel()
     {
         // Do the form designer load
         this.InitializeComponent();
+
+        this.systemApps.AddRange(RotationServiceBase.GetKnownSystemApps());
+        this.ApplyChange(service => { });
+    }
+
+    /// <summary>Puts the panel's menu items on the form's menu items</summary>
+    internal void ApplyMenu(MenuItem pluginSettingsMenu, MenuItem aboutMenu)
+    {
+        pluginSettingsMenu.MenuItems.Add(this.miEnableProcess);
+        pluginSettingsMenu.MenuItems.Add(this.miTerminateProcess);
+        pluginSettingsMenu.Popup += new EventHandler(this.ListRunningApps);
+        aboutMenu.MenuItems.Add(this.miToggleProcessVisibilty);
+
+        this.ListRunningApps(pluginSettingsMenu, EventArgs.Empty);
+    }
+
+    /// <summary>Offers the running applications, sorted, with the system apps left out</summary>
+    private void ListRunningApps(object sender, EventArgs e)
+    {
+        if (windowEntryComparer == null)
+        {
+            windowEntryComparer = new Comparison<Window>(WindowEntryComparer);
+        }
+
+        Window[] windows = Window.GetWindows();
+        Array.Sort(windows, windowEntryComparer);
+
+        this.apps.Clear();
+        this.miEnableProcess.MenuItems.Clear();
+        foreach (Window window in windows)
+        {
+            String assemblyName = Path.GetFileName(window.Process.FileName);
+            if (!this.systemApps.Contains(assemblyName))
+            {
+                RunningAppInfo app = new RunningAppInfo();
+                app.SetAssemblyName(assemblyName);
+                app.SetFriendlyName(window.Text);
+                app.SetProcess(window.Process);
+                this.apps.Add(app);
+                this.miEnableProcess.MenuItems.Add(new MenuItem(window.Text, new EventHandler(this.miEnableApp_Click)));
+            }
+        }
+    }
+
+    /// <summary>Enables the chosen running application</summary>
+    private void miEnableApp_Click(object sender, EventArgs e)
+    {
+        RunningAppInfo app = this.apps[((MenuItem)sender).Index];
+        this.ApplyChange(service => service.EnableEntry(app));
+    }
+
+    /// <summary>Disables the app of the selected row</summary>
+    private void miTerminateProcess_Click(object sender, EventArgs e)
+    {
+        this.ApplyChange(service => service.RemoveEntryAt(this.system.SelectedIndex));
+    }
+
+    /// <summary>Toggles whether the back light is turned off</summary>
+    private void miToggleProcessVisibilty_Click(object sender, EventArgs e)
+    {
+        bool disable = !this.miToggleProcessVisibilty.Checked;
+        this.ApplyChange(service => service.DisableBackLight = disable);
+    }
+
+    /// <summary>Applies a change through the rotation service, then shows the recorded apps and the back light</summary>
+    private void ApplyChange(Action<RotationServiceBase> change)
+    {
+        try
+        {
+            RotationServiceBase service = ServiceHolder.GetService();
+            change(service);
+
+            this.iconCache.Clear();
+            this.system.Items.Clear();
+            this.system.Items.AddRange(service.AllAppRecords);
+            this.miToggleProcessVisibilty.Checked = service.DisableBackLight;
+            this.processMutex.Visible = false;
+        }
+        catch (NotSupportedException ex)
+        {
+            // the plugin is not installed
+            this.processMutex.Text = ex.Message;
+            this.processMutex.Visible = true;
+        }
+    }
+
+    /// <summary>Draws a row: the app's icon, blank where the app gives none, and its name</summary>
+    private void system_DrawItem(object sender, DrawItemEventArgs e)
+    {
+        if (e.Index < 0)
+        {
+            return;
+        }
+
+        AppDetails app = (AppDetails)this.system.Items[e.Index];
+        Icon icon;
+        if (!this.iconCache.TryGetValue(app, out icon))
+        {
+            String dll = app.GetCategories().Find(File.Exists);
+            icon = dll == null ? null : Icon.ExtractAssociatedIcon(dll);
+            this.iconCache.Add(app, icon);
+        }
+
+        e.DrawBackground();
+        int iconSize = (int)(32 * this.currentScale.Height);
+        if (icon != null)
+        {
+            e.Graphics.DrawIcon(icon, new Rectangle(e.Bounds.X + 2, e.Bounds.Y + 2, iconSize, iconSize));
+        }
+
+        using (Brush textBrush = new SolidBrush(e.ForeColor))
+        {
+            RectangleF textBounds = new RectangleF(e.Bounds.X + iconSize + 6, e.Bounds.Y, e.Bounds.Width - iconSize - 6, e.Bounds.Height);
+            e.Graphics.DrawString(app.GetPath(), this.iconTextFont, textBrush, textBounds, this.iconTextFormat);
+        }
+    }
+
+    /// <summary>Sorts based on a window title</summary>
+    private static int WindowEntryComparer(Window x, Window y)
+    {
+        return String.Compare(x.Text, y.Text);
     }
 
     /// <see cref="System.Windows.Forms.Control.Dispose" />

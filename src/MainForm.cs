@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -30,6 +31,13 @@ public sealed partial class MainForm : Form
 
         this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources2.GetTabImage()));
         this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources2.GetSecondTabImage()));
+    }
+
+    /// <summary>Shows the page of the selected tab: the app list first, the about page second</summary>
+    private void shellAppSettings_SelectedIndexChanged(object sender, EventArgs e)
+    {
+        this.mmCuteAppSettingsControl.Visible = this.shellAppSettings.SelectedIndex == 0;
+        this.mmAboutPanel.Visible = this.shellAppSettings.SelectedIndex == 1;
     }
 
     /// <see cref="System.Windows.Forms.Form.Dispose" />
