@@ -60,7 +60,7 @@ internal sealed class RegistryRotationStore : RotationServiceBase
 
         if (plugin == null)
         {
-            Registry.CurrentUser.CreateSubKey(StringTable.LookupString(-1939322135));
+            Registry.CurrentUser.CreateSubKey(StringTable.LookupString(-1939322135)).Close();
             plugin = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322135), writable);
         }
 
