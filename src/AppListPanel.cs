@@ -134,7 +134,7 @@ public sealed partial class AppListPanel : UserControl
         Icon icon;
         if (!this.iconCache.TryGetValue(app, out icon))
         {
-            String dll = app.GetCategories().Find(File.Exists);
+            String dll = app.GetDllNames().Find(File.Exists);
             icon = dll == null ? null : Icon.ExtractAssociatedIcon(dll);
             this.iconCache.Add(app, icon);
         }
@@ -149,7 +149,7 @@ public sealed partial class AppListPanel : UserControl
         using (Brush textBrush = new SolidBrush(e.ForeColor))
         {
             RectangleF textBounds = new RectangleF(e.Bounds.X + iconSize + 6, e.Bounds.Y, e.Bounds.Width - iconSize - 6, e.Bounds.Height);
-            e.Graphics.DrawString(app.GetPath(), this.iconTextFont, textBrush, textBounds, this.iconTextFormat);
+            e.Graphics.DrawString(app.GetFriendlyName(), this.iconTextFont, textBrush, textBounds, this.iconTextFormat);
         }
     }
 

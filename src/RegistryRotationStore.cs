@@ -122,12 +122,12 @@ internal sealed class RegistryRotationStore : RotationServiceBase
                         {
                             AppDetails details = new AppDetails();
                             details.SetName(asmName);
-                            details.SetPath((String)settingsKey.GetValue(asmName));
+                            details.SetFriendlyName((String)settingsKey.GetValue(asmName));
 
                             String dll = (String)dllMapKey.GetValue(asmName);
                             if (!String.IsNullOrEmpty(dll))
                             {
-                                details.GetCategories().Add(dll);
+                                details.GetDllNames().Add(dll);
                             }
 
                             records.Add(details);

@@ -59,7 +59,7 @@ public sealed class AppListPanelTests : IDisposable
         this.Open();
 
         Assert.Equal(new[] { "a.exe", "b.exe" }, this.ListedNames());
-        Assert.Equal("Alpha", ((AppDetails)this.List.Items[0]).GetPath());
+        Assert.Equal("Alpha", ((AppDetails)this.List.Items[0]).GetFriendlyName());
     }
 
     [Fact]

@@ -9,14 +9,14 @@ namespace AutoRotationConfig
     {
         /// <summary>Backs GetName and SetName</summary>
         private String assemblyName;
-        /// <summary>Backs GetPath and SetPath</summary>
+        /// <summary>Backs GetFriendlyName and SetFriendlyName</summary>
         private String friendlyName;
-        /// <summary>Backs GetCategories</summary>
+        /// <summary>Backs GetDllNames</summary>
         private List<String> dllNames;
         /// <summary>Initializes a new instance of AppDetails</summary>
         public AppDetails()
         {
-            this.SetCategories(new List<String>());
+            this.SetDllNames(new List<String>());
         }
 
         /// <summary>Gets the assembly name description of the app</summary>
@@ -31,25 +31,25 @@ namespace AutoRotationConfig
             assemblyName = value;
         }
 
-        /// <summary>Gets the full name description of the app</summary>
-        public String GetPath()
+        /// <summary>Gets the friendly name of the app</summary>
+        public String GetFriendlyName()
         {
             return friendlyName;
         }
 
-        /// <summary>Sets the full name description of the app</summary>
-        public void SetPath(String value)
+        /// <summary>Sets the friendly name of the app</summary>
+        public void SetFriendlyName(String value)
         {
             friendlyName = value;
         }
 
         /// <summary>Gets the assemblies collection that makes up the app</summary>
-        public List<String> GetCategories()
+        public List<String> GetDllNames()
         {
             return dllNames;
         }
 
-        private void SetCategories(List<String> value)
+        private void SetDllNames(List<String> value)
         {
             dllNames = value;
         }
