@@ -22,7 +22,7 @@ internal sealed class RegistryRotationStore : RotationServiceBase
     /// <summary>Initializes a new instance of RegistryRotationStore</summary>
     internal RegistryRotationStore()
     {
-        this.Diagnostic_CheckServiceForMaxPlugin();
+        this.CheckServiceForMaxPlugin();
     }
 
     /// <summary>Gets the kind of service behind this handler</summary>
@@ -35,49 +35,49 @@ internal sealed class RegistryRotationStore : RotationServiceBase
     }
 
     /// <summary>Ensures that the plugin is installed on the device</summary>
-    private void Diagnostic_CheckServiceForMaxPlugin()
+    private void CheckServiceForMaxPlugin()
     {
-        using (RegistryKey regMaxPlugin = this.Diagnostic_OpenAppMatrixRegistryKey(false)) { }
+        using (RegistryKey settingsKey = this.OpenAppSettingsKey(false)) { }
     }
 
     /// <summary>Opens the app settings key</summary>
-    private RegistryKey Diagnostic_OpenAppMatrixRegistryKey(bool writable)
+    private RegistryKey OpenAppSettingsKey(bool writable)
     {
-        RegistryKey keyPluginSetting = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322568), writable);
+        RegistryKey settingsKey = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322568), writable);
 
-        if (keyPluginSetting == null)
+        if (settingsKey == null)
         {
             throw new NotSupportedException(StringTable.LookupString(-1939320909));
         }
 
-        return keyPluginSetting;
+        return settingsKey;
     }
 
     /// <summary>Opens the app to dll key, creating it when missing</summary>
-    private RegistryKey Diagnostic_OpenAppToDllKeyRegistryKey(bool writable)
+    private RegistryKey OpenAppToDllKey(bool writable)
     {
-        RegistryKey plugin = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322135), writable);
+        RegistryKey dllMapKey = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322135), writable);
 
-        if (plugin == null)
+        if (dllMapKey == null)
         {
             Registry.CurrentUser.CreateSubKey(StringTable.LookupString(-1939322135)).Close();
-            plugin = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322135), writable);
+            dllMapKey = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322135), writable);
         }
 
-        return plugin;
+        return dllMapKey;
     }
 
     /// <summary>Opens the plugin service key</summary>
-    private RegistryKey Diagnostic_OpenServicesRegistryKey(bool writable)
+    private RegistryKey OpenServiceKey(bool writable)
     {
-        RegistryKey plugin = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322215), writable);
+        RegistryKey serviceKey = Registry.CurrentUser.OpenSubKey(StringTable.LookupString(-1939322215), writable);
 
-        if (plugin == null)
+        if (serviceKey == null)
         {
             throw new NotSupportedException(StringTable.LookupString(-1939320909));
         }
 
-        return plugin;
+        return serviceKey;
     }
 
     /// <summary>Gets or sets whether the back light is turned off</summary>
@@ -85,9 +85,9 @@ internal sealed class RegistryRotationStore : RotationServiceBase
     {
         get
         {
-            using (RegistryKey plugin = this.Diagnostic_OpenServicesRegistryKey(false))
+            using (RegistryKey serviceKey = this.OpenServiceKey(false))
             {
-                Object valFlags = plugin.GetValue(StringTable.LookupString(-1939322300));
+                Object valFlags = serviceKey.GetValue(StringTable.LookupString(-1939322300));
 
                 return valFlags != null && Convert.ToBoolean(valFlags);
             }
@@ -95,9 +95,9 @@ internal sealed class RegistryRotationStore : RotationServiceBase
 
         set
         {
-            using (RegistryKey plugin = this.Diagnostic_OpenServicesRegistryKey(true))
+            using (RegistryKey serviceKey = this.OpenServiceKey(true))
             {
-                plugin.SetValue(StringTable.LookupString(-1939322300), Convert.ToInt32(value), RegistryValueKind.DWord);
+                serviceKey.SetValue(StringTable.LookupString(-1939322300), Convert.ToInt32(value), RegistryValueKind.DWord);
             }
         }
     }
@@ -109,8 +109,8 @@ internal sealed class RegistryRotationStore : RotationServiceBase
         {
             List<AppDetails> records = new List<AppDetails>();
 
-            using (RegistryKey settingsKey = this.Diagnostic_OpenAppMatrixRegistryKey(false))
-            using (RegistryKey dllMapKey = this.Diagnostic_OpenAppToDllKeyRegistryKey(false))
+            using (RegistryKey settingsKey = this.OpenAppSettingsKey(false))
+            using (RegistryKey dllMapKey = this.OpenAppToDllKey(false))
             {
                 try
                 {
@@ -122,7 +122,7 @@ internal sealed class RegistryRotationStore : RotationServiceBase
                         {
                             AppDetails details = new AppDetails();
                             details.SetName(asmName);
-                            details.SetFriendlyName((String)settingsKey.GetValue(asmName));
+                            details.SetFriendlyName((String)currentSetting);
 
                             String dll = (String)dllMapKey.GetValue(asmName);
                             if (!String.IsNullOrEmpty(dll))
@@ -155,8 +155,8 @@ internal sealed class RegistryRotationStore : RotationServiceBase
     /// <summary>Adds the specified entry to the list of actively used entries</summary>
     internal override void EnableEntry(RunningAppInfo entry)
     {
-        using (RegistryKey settingsKey = this.Diagnostic_OpenAppMatrixRegistryKey(true))
-        using (RegistryKey dllMapKey = this.Diagnostic_OpenAppToDllKeyRegistryKey(true))
+        using (RegistryKey settingsKey = this.OpenAppSettingsKey(true))
+        using (RegistryKey dllMapKey = this.OpenAppToDllKey(true))
         {
             try
             {
@@ -174,8 +174,8 @@ internal sealed class RegistryRotationStore : RotationServiceBase
     /// <summary>Disables a sysapp at the specified index</summary>
     internal override void RemoveEntryAt(int index)
     {
-        using (RegistryKey settingsKey = this.Diagnostic_OpenAppMatrixRegistryKey(true))
-        using (RegistryKey dllMapKey = this.Diagnostic_OpenAppToDllKeyRegistryKey(true))
+        using (RegistryKey settingsKey = this.OpenAppSettingsKey(true))
+        using (RegistryKey dllMapKey = this.OpenAppToDllKey(true))
         {
             try
             {
