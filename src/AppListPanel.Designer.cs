@@ -11,44 +11,44 @@ public sealed partial class AppListPanel
     /// <summary>Loads the designer-drawn controls</summary>
     private void InitializeComponent()
     {
-        this.system = new KListControl();
-        this.processMutex = new Label();
+        this.appList = new KListControl();
+        this.messageLabel = new Label();
         this.miEnableProcess = new MenuItem();
-        this.miTerminateProcess = new MenuItem();
-        this.miToggleProcessVisibilty = new MenuItem();
+        this.miDisableApp = new MenuItem();
+        this.miToggleBackLight = new MenuItem();
         this.SuspendLayout();
 
-        // system
-        this.system.Dock = DockStyle.Fill;
-        this.system.ItemHeight = 36;
-        this.system.Location = new Point(0, 0);
-        this.system.Name = StringTable.LookupString(-1939323746);
-        this.system.Size = new Size(189, 193);
-        this.system.DrawItem += new DrawItemEventHandler(this.system_DrawItem);
+        // appList
+        this.appList.Dock = DockStyle.Fill;
+        this.appList.ItemHeight = 36;
+        this.appList.Location = new Point(0, 0);
+        this.appList.Name = StringTable.LookupString(-1939323746);
+        this.appList.Size = new Size(189, 193);
+        this.appList.DrawItem += new DrawItemEventHandler(this.appList_DrawItem);
 
-        // processMutex
-        this.processMutex.Dock = DockStyle.Top;
-        this.processMutex.Location = new Point(0, 0);
-        this.processMutex.Name = StringTable.LookupString(-1939323744);
-        this.processMutex.Size = new Size(189, 60);
-        this.processMutex.Visible = false;
+        // messageLabel
+        this.messageLabel.Dock = DockStyle.Top;
+        this.messageLabel.Location = new Point(0, 0);
+        this.messageLabel.Name = StringTable.LookupString(-1939323744);
+        this.messageLabel.Size = new Size(189, 60);
+        this.messageLabel.Visible = false;
 
         // miEnableProcess
         this.miEnableProcess.Text = StringTable.LookupString(-1939323716);
 
-        // miTerminateProcess
-        this.miTerminateProcess.Text = StringTable.LookupString(-1939323826);
-        this.miTerminateProcess.Click += new EventHandler(this.miTerminateProcess_Click);
+        // miDisableApp
+        this.miDisableApp.Text = StringTable.LookupString(-1939323826);
+        this.miDisableApp.Click += new EventHandler(this.miDisableApp_Click);
 
-        // miToggleProcessVisibilty
-        this.miToggleProcessVisibilty.Text = StringTable.LookupString(-1939323809);
-        this.miToggleProcessVisibilty.Click += new EventHandler(this.miToggleProcessVisibilty_Click);
+        // miToggleBackLight
+        this.miToggleBackLight.Text = StringTable.LookupString(-1939323809);
+        this.miToggleBackLight.Click += new EventHandler(this.miToggleBackLight_Click);
 
         // AppListPanel
         this.AutoScaleDimensions = new SizeF(96f, 96f);
         this.AutoScaleMode = AutoScaleMode.Dpi;
-        this.Controls.Add(this.system);
-        this.Controls.Add(this.processMutex);
+        this.Controls.Add(this.appList);
+        this.Controls.Add(this.messageLabel);
         this.Name = StringTable.LookupString(-1939323799);
         this.Size = new Size(189, 193);
         this.ResumeLayout(false);

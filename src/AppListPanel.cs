@@ -15,10 +15,10 @@ public sealed partial class AppListPanel : UserControl
 {
     /// <summary>Required by the Framework designer</summary>
     private System.ComponentModel.IContainer components;
-    private KListControl system;
-    private Label processMutex;
-    private MenuItem miTerminateProcess;
-    private MenuItem miToggleProcessVisibilty;
+    private KListControl appList;
+    private Label messageLabel;
+    private MenuItem miDisableApp;
+    private MenuItem miToggleBackLight;
     private static Comparison<Window> windowEntryComparer;
     private StringFormat iconTextFormat = new StringFormat
     {
@@ -45,9 +45,9 @@ public sealed partial class AppListPanel : UserControl
     internal void ApplyMenu(MenuItem pluginSettingsMenu, MenuItem aboutMenu)
     {
         pluginSettingsMenu.MenuItems.Add(this.miEnableProcess);
-        pluginSettingsMenu.MenuItems.Add(this.miTerminateProcess);
+        pluginSettingsMenu.MenuItems.Add(this.miDisableApp);
         pluginSettingsMenu.Popup += new EventHandler(this.ListRunningApps);
-        aboutMenu.MenuItems.Add(this.miToggleProcessVisibilty);
+        aboutMenu.MenuItems.Add(this.miToggleBackLight);
 
         this.ListRunningApps(pluginSettingsMenu, EventArgs.Empty);
     }
@@ -88,15 +88,15 @@ public sealed partial class AppListPanel : UserControl
     }
 
     /// <summary>Disables the app of the selected row</summary>
-    private void miTerminateProcess_Click(object sender, EventArgs e)
+    private void miDisableApp_Click(object sender, EventArgs e)
     {
-        this.ApplyChange(service => service.RemoveEntryAt(this.system.SelectedIndex));
+        this.ApplyChange(service => service.RemoveEntryAt(this.appList.SelectedIndex));
     }
 
     /// <summary>Toggles whether the back light is turned off</summary>
-    private void miToggleProcessVisibilty_Click(object sender, EventArgs e)
+    private void miToggleBackLight_Click(object sender, EventArgs e)
     {
-        bool disable = !this.miToggleProcessVisibilty.Checked;
+        bool disable = !this.miToggleBackLight.Checked;
         this.ApplyChange(service => service.DisableBackLight = disable);
     }
 
@@ -109,28 +109,28 @@ public sealed partial class AppListPanel : UserControl
             change(service);
 
             this.iconCache.Clear();
-            this.system.Items.Clear();
-            this.system.Items.AddRange(service.AllAppRecords);
-            this.miToggleProcessVisibilty.Checked = service.DisableBackLight;
-            this.processMutex.Visible = false;
+            this.appList.Items.Clear();
+            this.appList.Items.AddRange(service.AllAppRecords);
+            this.miToggleBackLight.Checked = service.DisableBackLight;
+            this.messageLabel.Visible = false;
         }
         catch (NotSupportedException ex)
         {
             // the plugin is not installed
-            this.processMutex.Text = ex.Message;
-            this.processMutex.Visible = true;
+            this.messageLabel.Text = ex.Message;
+            this.messageLabel.Visible = true;
         }
     }
 
     /// <summary>Draws a row: the app's icon, blank where the app gives none, and its name</summary>
-    private void system_DrawItem(object sender, DrawItemEventArgs e)
+    private void appList_DrawItem(object sender, DrawItemEventArgs e)
     {
         if (e.Index < 0)
         {
             return;
         }
 
-        AppDetails app = (AppDetails)this.system.Items[e.Index];
+        AppDetails app = (AppDetails)this.appList.Items[e.Index];
         Icon icon;
         if (!this.iconCache.TryGetValue(app, out icon))
         {
