@@ -12,7 +12,7 @@ public sealed partial class MainForm
         this.mainMenu = new MainMenu();
         this.mnuMaxPluginSettings = new MenuItem();
         this.mnuAbout = new MenuItem();
-        this.shellAppSettings = new HeaderStrip();
+        this.headerStrip = new HeaderStrip();
         this.mmCuteAppSettingsControl = new AppListPanel();
         this.mmAboutPanel = new AboutPanel();
         this.SuspendLayout();
@@ -27,12 +27,12 @@ public sealed partial class MainForm
         // mnuAbout
         this.mnuAbout.Text = StringTable.LookupString(-1939322085);
 
-        // shellAppSettings
-        this.shellAppSettings.Dock = DockStyle.Top;
-        this.shellAppSettings.Location = new Point(0, 0);
-        this.shellAppSettings.Name = StringTable.LookupString(-1939322065);
-        this.shellAppSettings.Size = new Size(240, 32);
-        this.shellAppSettings.SelectedIndexChanged += new EventHandler(this.shellAppSettings_SelectedIndexChanged);
+        // headerStrip
+        this.headerStrip.Dock = DockStyle.Top;
+        this.headerStrip.Location = new Point(0, 0);
+        this.headerStrip.Name = StringTable.LookupString(-1939322065);
+        this.headerStrip.Size = new Size(240, 32);
+        this.headerStrip.SelectedIndexChanged += new EventHandler(this.headerStrip_SelectedIndexChanged);
 
         // mmCuteAppSettingsControl
         this.mmCuteAppSettingsControl.Dock = DockStyle.Fill;
@@ -53,7 +53,7 @@ public sealed partial class MainForm
         this.ClientSize = new Size(240, 268);
         this.Controls.Add(this.mmCuteAppSettingsControl);
         this.Controls.Add(this.mmAboutPanel);
-        this.Controls.Add(this.shellAppSettings);
+        this.Controls.Add(this.headerStrip);
         this.Menu = this.mainMenu;
         this.Name = StringTable.LookupString(-1939323661);
         this.Text = StringTable.LookupString(-1939323773);

@@ -12,7 +12,7 @@ public sealed partial class MainForm : Form
     private MainMenu mainMenu;
     private MenuItem mnuMaxPluginSettings;
     private MenuItem mnuAbout;
-    private HeaderStrip shellAppSettings;
+    private HeaderStrip headerStrip;
     private AppListPanel mmCuteAppSettingsControl;
     private AboutPanel mmAboutPanel;
     internal static bool suppressClose;
@@ -29,15 +29,15 @@ public sealed partial class MainForm : Form
 
         mmCuteAppSettingsControl.ApplyMenu(this.mnuMaxPluginSettings, this.mnuAbout);
 
-        this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources2.GetTabImage()));
-        this.shellAppSettings.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources2.GetSecondTabImage()));
+        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources2.GetTabImage()));
+        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources2.GetSecondTabImage()));
     }
 
     /// <summary>Shows the page of the selected tab: the app list first, the about page second</summary>
-    private void shellAppSettings_SelectedIndexChanged(object sender, EventArgs e)
+    private void headerStrip_SelectedIndexChanged(object sender, EventArgs e)
     {
-        this.mmCuteAppSettingsControl.Visible = this.shellAppSettings.SelectedIndex == 0;
-        this.mmAboutPanel.Visible = this.shellAppSettings.SelectedIndex == 1;
+        this.mmCuteAppSettingsControl.Visible = this.headerStrip.SelectedIndex == 0;
+        this.mmAboutPanel.Visible = this.headerStrip.SelectedIndex == 1;
     }
 
     /// <see cref="System.Windows.Forms.Form.Dispose" />
