@@ -29,8 +29,8 @@ public sealed partial class MainForm : Form
 
         mmCuteAppSettingsControl.ApplyMenu(this.mnuMaxPluginSettings, this.mnuAbout);
 
-        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources2.GetTabImage()));
-        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources2.GetSecondTabImage()));
+        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322813), Resources.GetTabImage()));
+        this.headerStrip.Tabs.Add(new HeaderTab(StringTable.LookupString(-1939322800), Resources.GetSecondTabImage()));
     }
 
     /// <summary>Shows the page of the selected tab: the app list first, the about page second</summary>

@@ -6,12 +6,12 @@ using System.Resources;
 
 /// <summary>Gives access to the bitmap resources</summary>
 [DebuggerNonUserCode]
-internal sealed class Resources2
+internal sealed class Resources
 {
     private static ResourceManager resourceManager;
     private static CultureInfo resourceCulture;
 
-    internal Resources2()
+    internal Resources()
     {
     }
 
@@ -19,7 +19,7 @@ internal sealed class Resources2
     {
         if (Object.ReferenceEquals(resourceManager, null))
         {
-            ResourceManager manager = new ResourceManager(StringTable.LookupString(-1939322287), typeof(Resources2).Assembly);
+            ResourceManager manager = new ResourceManager(StringTable.LookupString(-1939322287), typeof(Resources).Assembly);
             resourceManager = manager;
         }
 
