@@ -19,8 +19,7 @@ internal sealed class Resources
     {
         if (Object.ReferenceEquals(resourceManager, null))
         {
-            ResourceManager manager = new ResourceManager(StringTable.LookupString(-1939322287), typeof(Resources).Assembly);
-            resourceManager = manager;
+            resourceManager = new ResourceManager(StringTable.LookupString(-1939322287), typeof(Resources).Assembly);
         }
 
         return resourceManager;
@@ -38,25 +37,21 @@ internal sealed class Resources
 
     internal static Bitmap GetLogoBitmap()
     {
-        Object image = GetResourceManager().GetObject(StringTable.LookupString(-1939322365), resourceCulture);
-        return (Bitmap)image;
+        return (Bitmap)GetResourceManager().GetObject(StringTable.LookupString(-1939322365), resourceCulture);
     }
 
     internal static Bitmap GetTabImage()
     {
-        Object image = GetResourceManager().GetObject(StringTable.LookupString(-1939322359), resourceCulture);
-        return (Bitmap)image;
+        return (Bitmap)GetResourceManager().GetObject(StringTable.LookupString(-1939322359), resourceCulture);
     }
 
     internal static Bitmap GetSecondTabImage()
     {
-        Object image = GetResourceManager().GetObject(StringTable.LookupString(-1939322330), resourceCulture);
-        return (Bitmap)image;
+        return (Bitmap)GetResourceManager().GetObject(StringTable.LookupString(-1939322330), resourceCulture);
     }
 
     internal static Bitmap GetSpareBitmap()
     {
-        Object image = GetResourceManager().GetObject(StringTable.LookupString(-1939322325), resourceCulture);
-        return (Bitmap)image;
+        return (Bitmap)GetResourceManager().GetObject(StringTable.LookupString(-1939322325), resourceCulture);
     }
 }
